@@ -175,8 +175,8 @@ namespace SupeResizer {
 			if (args!=null && args.Length>0)
 			{
 				// A file passed on the command line selects its containing folder; an argument
-				// without any "\" falls back to the last folder remembered.
-				int i = args[0].LastIndexOf("\\");
+				// without any path separator falls back to the last folder remembered.
+				int i = args[0].LastIndexOf(Path.DirectorySeparatorChar);
 				if (i>=0)
 				{
 					tbFolder.Text = args[0].Substring(0, i);
@@ -747,9 +747,9 @@ namespace SupeResizer {
 		}
 
 		private void listFiles(object sender, EventArgs e) {
-            // Partial typed paths (shorter than two chars or without a backslash) are ignored so
-            // each keystroke does not hit the disk.
-            if (tbFolder.Text.Length < 2 || tbFolder.Text.IndexOf("\\") < 0)
+            // Partial typed paths (shorter than two chars or without a path separator) are ignored
+            // so each keystroke does not hit the disk.
+            if (tbFolder.Text.Length < 2 || tbFolder.Text.IndexOf(Path.DirectorySeparatorChar) < 0)
 				return;
 
 			if (!(new DirectoryInfo(tbFolder.Text).Exists)) {
@@ -1406,7 +1406,7 @@ namespace SupeResizer {
             }
 
 			try {
-				newImg.Save(path, codec, encoderParams);
+				newImg.Save(Path.GetFullPath(path), codec, encoderParams);
 				return true;
 			} catch (Exception ex) {
 				// Returning true after a Yes lets the batch move on to the next file, so only No
