@@ -1082,14 +1082,14 @@ namespace SupeResizer {
 								// Orientations 5 and 7 are mirrored ones: the first RotateFlip
 								// plus the later 90-degree turn together amount to a transpose or
 								// a transverse flip.
-								img.RotateFlip(RotateFlipType.Rotate270FlipNone);
+								img.RotateFlip(RotateFlipType.RotateNoneFlipX);
 								vrf = true;
 							}
 							else if (exifRotation == 6) {
 								hrf = true;
 							}
 							else if (exifRotation == 7) {
-								img.RotateFlip(RotateFlipType.Rotate270FlipNone);
+								img.RotateFlip(RotateFlipType.RotateNoneFlipX);
 								hrf = true;
 							}
 							else if (exifRotation == 8) {
@@ -1662,7 +1662,7 @@ namespace SupeResizer {
 				tip.SetToolTip(lWidth, "Resimlerin genişliği sınırla");
 				tip.SetToolTip(lFileCount, "Listede seçili durumdaki dosya sayısı");
 				tip.SetToolTip(lFileCountP, "Listede seçili durumdaki dosya sayısı:");
-				tip.SetToolTip(trackBarQuality, "İşlemlerin yüzde kaçının tamamlandığı");
+				tip.SetToolTip(progress, "İşlemlerin yüzde kaçının tamamlandığı");
 			}
 			else
 			{
@@ -1721,9 +1721,7 @@ namespace SupeResizer {
 				tip.SetToolTip(lWidth, "Restrict the file width");
 				tip.SetToolTip(lFileCount, "Selected file count on the list");
 				tip.SetToolTip(lFileCountP, "Selected file count on the list");
-				// This second SetToolTip call replaces the quality tip set three lines above for
-				// the same control.
-				tip.SetToolTip(trackBarQuality, "Percentage of the job completed");
+				tip.SetToolTip(progress, "Percentage of the job completed");
 			}
 		}
 
