@@ -940,6 +940,11 @@ namespace SupeResizer {
 			SystemSounds.Asterisk.Play();
 			progress.Value = 0;
 			progress.Update();
+			// An error in the worker, such as a file that is no picture, ends the batch; it is
+			// shown with the file that was being worked on.
+			if (e.Error != null) {
+				MessageBox.Show("'" + lCurrentFile.Text + "'\r\n(" + e.Error.Message + ")", msgTitleError);
+			}
 		}
 
 		private void begin(Object sender, DoWorkEventArgs e) {
@@ -967,8 +972,8 @@ namespace SupeResizer {
 
 			FileInfo[] fi = (FileInfo[])e.Argument;
 			bool isModified = false;
-			// The worker runs off the UI thread, so control state is read through Invoke. Other
-			// controls such as tbWidth and the alignment buttons are read directly further down.
+			// The worker runs off the UI thread, so control state is read through Invoke, once before
+			// the first file, and edits made during the run do not reach the batch.
 			bool b = (bool)cbRotation.Invoke(new GetRotate(getRotate));
 			bool b2 = (bool)cbResize.Invoke(new GetResize(getResize));
             int extensionIndex = (int)cbExtensions.Invoke(new GetExtension(getExtension));
@@ -978,6 +983,26 @@ namespace SupeResizer {
 			}
             int appendIndex = (int)cbAppend.Invoke(new GetAppendIndex(getAppendIndex));
             int quality = (int)trackBarQuality.Invoke(new GetQuality(getQuality));
+			string widthText = null, heightText = null, folder = null, appendText = null;
+			bool absWidth = false, absHeight = false, overwrite = false, append = false, toSubfolder = false;
+			bool alignLeft = false, alignRight = false, alignCenterH = false, alignUp = false, alignDown = false, alignCenterV = false;
+			this.Invoke((MethodInvoker)delegate {
+				widthText = tbWidth.Text;
+				heightText = tbHeight.Text;
+				folder = tbFolder.Text;
+				appendText = tbAppend.Text;
+				absWidth = cbAbsoluteWidth.Checked;
+				absHeight = cbAbsoluteHeight.Checked;
+				overwrite = rbOverwrite.Checked;
+				append = rbAppend.Checked;
+				toSubfolder = rbSubfolder.Checked;
+				alignLeft = rbAlignLeft.Checked;
+				alignRight = rbAlignRight.Checked;
+				alignCenterH = rbAlignCenterH.Checked;
+				alignUp = rbAlignUp.Checked;
+				alignDown = rbAlignDown.Checked;
+				alignCenterV = rbAlignCenterV.Checked;
+			});
 
 			ImageCodecInfo jpegCodec = getEncoderInfo("image/jpeg");
 			ImageCodecInfo bmpCodec = getEncoderInfo("image/bmp");
@@ -1004,7 +1029,7 @@ namespace SupeResizer {
                 
 				// A file deleted since it was listed still advances the progress bar, so the count
 				// reaches Maximum.
-				if (!f.Exists) {
+				if (!File.Exists(f.FullName)) {
 					worker.ReportProgress(0);
 					continue;
 				}
@@ -1064,7 +1089,8 @@ namespace SupeResizer {
 							if (exifRotation == 1 || exifRotation == -1) {
 								// When this check is false, the file continues to resize and save
 								// even though no rotation was applied.
-								if (!b2 && rbOverwrite.Checked && extensionIndex == 0) {
+								if (!b2 && overwrite && extensionIndex == 0) {
+									img.Dispose();
 									worker.ReportProgress(0);
 									continue;
 								}
@@ -1121,19 +1147,17 @@ namespace SupeResizer {
 					
 					isModified = true;
 					int intTargetWidth = 0, intTargetHeight = 0;
-					if (tbWidth.Text.Length > 0) {
+					if (widthText.Length > 0) {
 						// short.Parse throws for values above 32767, although the start checks
 						// only parse with int. The key filter allows only digits and backspace,
 						// but pasted text can still get in.
-						intTargetWidth = short.Parse(tbWidth.Text);
+						intTargetWidth = short.Parse(widthText);
 					}
-					if (tbHeight.Text.Length > 0) {
-						intTargetHeight = short.Parse(tbHeight.Text);
+					if (heightText.Length > 0) {
+						intTargetHeight = short.Parse(heightText);
 					}
 					int intOriginalWidth = img.Width;
 					int intOriginalHeight = img.Height;
-					bool absWidth = cbAbsoluteWidth.Checked;
-					bool absHeight = cbAbsoluteHeight.Checked;
 					int intFinalWidth = 0, intFinalHeight = 0;
 					int intPositionX = 0, intPositionY = 0;
 					double fMaxScale = 0;
@@ -1155,13 +1179,13 @@ namespace SupeResizer {
 							fMaxScale = (double)intTargetHeight / (double)intOriginalHeight;
 							intFinalHeight = (int)(fMaxScale*intOriginalHeight);
 							intFinalWidth = (int)(fMaxScale*intOriginalWidth);
-							if (rbAlignCenterH.Checked) {
+							if (alignCenterH) {
 								// The width is truncated by the (int) casts, so the gap can be off
 								// by one pixel; Math.Abs keeps the offset non-negative.
 								intPositionX = Math.Abs((intTargetWidth - intFinalWidth) / 2);
-							} else if (rbAlignRight.Checked) {
+							} else if (alignRight) {
 								intPositionX = Math.Abs(intTargetWidth - intFinalWidth);
-							} else if (rbAlignLeft.Checked) {
+							} else if (alignLeft) {
 								intPositionX = 0;
 							}
 						}
@@ -1172,11 +1196,11 @@ namespace SupeResizer {
 							fMaxScale = (double)intTargetWidth / (double)intOriginalWidth;
 							intFinalHeight = (int)(fMaxScale*intOriginalHeight);
 							intFinalWidth = (int)(fMaxScale*intOriginalWidth);
-							if (rbAlignCenterV.Checked) {
+							if (alignCenterV) {
 								intPositionY = Math.Abs((intTargetHeight - intFinalHeight) / 2);
-							} else if (rbAlignDown.Checked) {
+							} else if (alignDown) {
 								intPositionY = Math.Abs(intTargetHeight - intFinalHeight);
-							} else if (rbAlignUp.Checked) {
+							} else if (alignUp) {
 								intPositionY = 0;
 							}
 						}
@@ -1192,11 +1216,11 @@ namespace SupeResizer {
 							intFinalHeight = (int)(fMaxScale*intOriginalHeight);
 							intFinalWidth = (int)(fMaxScale*intOriginalWidth);
 							newImg = new Bitmap(intTargetWidth, intFinalHeight);
-							if (rbAlignCenterH.Checked) {
+							if (alignCenterH) {
 								intPositionX = Math.Abs((intTargetWidth - intFinalWidth) / 2);
-							} else if (rbAlignRight.Checked) {
+							} else if (alignRight) {
 								intPositionX = Math.Abs(intTargetWidth - intFinalWidth);
-							} else if (rbAlignLeft.Checked) {
+							} else if (alignLeft) {
 								intPositionX = 0;
 							}
 						}
@@ -1207,11 +1231,11 @@ namespace SupeResizer {
 							// horizontal offset below works out to zero.
 							intFinalWidth = intTargetWidth;
 							newImg = new Bitmap(intFinalWidth, intFinalHeight);
-							if (rbAlignCenterH.Checked) {
+							if (alignCenterH) {
 								intPositionX = Math.Abs((intTargetWidth - intFinalWidth) / 2);
-							} else if (rbAlignRight.Checked) {
+							} else if (alignRight) {
 								intPositionX = Math.Abs(intTargetWidth - intFinalWidth);
-							} else if (rbAlignLeft.Checked) {
+							} else if (alignLeft) {
 								intPositionX = 0;
 							}
 						}
@@ -1225,11 +1249,11 @@ namespace SupeResizer {
 							// scaled picture, so the vertical alignment decides where the picture
 							// sits.
 							newImg = new Bitmap(intFinalWidth, intTargetHeight);
-							if (rbAlignCenterV.Checked) {
+							if (alignCenterV) {
 								intPositionY = Math.Abs((intTargetHeight - intFinalHeight) / 2);
-							} else if (rbAlignDown.Checked) {
+							} else if (alignDown) {
 								intPositionY = Math.Abs(intTargetHeight - intFinalHeight);
-							} else if (rbAlignUp.Checked) {
+							} else if (alignUp) {
 								intPositionY = 0;
 							}
 						}
@@ -1246,18 +1270,19 @@ namespace SupeResizer {
 							// while its height stays fixed at the target, so any leftover height
 							// is filled with the colour.
 							newImg = new Bitmap(intFinalWidth, intTargetHeight);
-							if (rbAlignCenterV.Checked) {
+							if (alignCenterV) {
 								intPositionY = Math.Abs((intTargetHeight - intFinalHeight) / 2);
-							} else if (rbAlignDown.Checked) {
+							} else if (alignDown) {
 								intPositionY = Math.Abs(intTargetHeight - intFinalHeight);
-							} else if (rbAlignUp.Checked) {
+							} else if (alignUp) {
 								intPositionY = 0;
 							}
 						}
 					}
 					else {
 						// Non-absolute mode never pads: the canvas is exactly the scaled picture,
-						// so the fill and the alignment have no visible effect.
+						// so the fill and the alignment have no visible effect. The sizes are
+						// maximums, so a smaller picture keeps its own size.
 						if (dblWidthScale >= dblInitialScale) {		// Shrink vertical
 							if (intTargetHeight == 0) {
 								fMaxScale = (double)intTargetWidth / (double)intOriginalWidth;
@@ -1265,6 +1290,7 @@ namespace SupeResizer {
 							else {
 								fMaxScale = (double)intTargetHeight / (double)intOriginalHeight;
 							}
+							fMaxScale = Math.Min(fMaxScale, 1);
 							intFinalHeight = (int)(fMaxScale*intOriginalHeight);
 							intFinalWidth = (int)(fMaxScale*intOriginalWidth);
 							newImg = new Bitmap(intFinalWidth, intFinalHeight);
@@ -1276,6 +1302,7 @@ namespace SupeResizer {
 							else {
 								fMaxScale = (double)intTargetWidth / (double)intOriginalWidth;
 							}
+							fMaxScale = Math.Min(fMaxScale, 1);
 							intFinalHeight = (int)(fMaxScale * intOriginalHeight);
 							intFinalWidth = (int)(fMaxScale * intOriginalWidth);
 							newImg = new Bitmap(intFinalWidth, intFinalHeight);
@@ -1286,8 +1313,11 @@ namespace SupeResizer {
 					// tbColor when an absolute size is checked; otherwise it keeps its last value.
 					Graphics newGraphics = Graphics.FromImage(newImg);
 					newGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-					newGraphics.FillRectangle(new SolidBrush(color), 0, 0, newImg.Width, newImg.Height);
+					SolidBrush fill = new SolidBrush(color);
+					newGraphics.FillRectangle(fill, 0, 0, newImg.Width, newImg.Height);
 					newGraphics.DrawImage(img, intPositionX, intPositionY, intFinalWidth, intFinalHeight);
+					fill.Dispose();
+					newGraphics.Dispose();
 				}
 
 				if (newImg == null) {
@@ -1309,23 +1339,25 @@ namespace SupeResizer {
 					ext = newExtension;
 				}
 				
-				if (rbAppend.Checked) { // do we want to add a suffix or a prefix
+				if (append) { // do we want to add a suffix or a prefix
 					if (appendIndex == 0) {
-						destination = tbFolder.Text + "\\" + tbAppend.Text + f.Name;
+						destination = folder + "\\" + appendText + f.Name;
 					}
 					else if (appendIndex == 1) {
 						// The suffix goes before the extension; the prefix branch keeps f.Name,
 						// whose extension is replaced by the line below.
-						destination = tbFolder.Text + "\\" + Path.GetFileNameWithoutExtension(f.Name) + tbAppend.Text + ext;
+						destination = folder + "\\" + Path.GetFileNameWithoutExtension(f.Name) + appendText + ext;
 					}
 				}
-				else if (rbSubfolder.Checked) {
+				else if (toSubfolder) {
 					destination = subfolder + "\\" + f.Name;
 				}
-				else if (rbOverwrite.Checked) {
+				else if (overwrite) {
 					// With no rotation, no resize and no format change there is nothing to write,
 					// so the original is left alone.
 					if (!isModified && extensionIndex == 0) {
+						newImg.Dispose();
+						img.Dispose();
 						worker.ReportProgress(0);
 						continue;
 					}
@@ -1371,6 +1403,8 @@ namespace SupeResizer {
 						return;
 					}
 				}
+				newImg.Dispose();
+				img.Dispose();
 				ms.Close();
 				worker.ReportProgress(0);		// ***************************************** PROGRESS ***********************************************
 			}			//foreach (FileInfo f in fi) {

@@ -14,15 +14,19 @@ namespace SupeResizer.Tests
             string folder = Gui.Folder();
             Gui.Picture(Path.Combine(folder, "a.jpg"), 4000, 3000, Color.Blue, ImageFormat.Jpeg);
             Gui.Picture(Path.Combine(folder, "b.png"), 3000, 1000, Color.Blue, ImageFormat.Png);
+            Gui.Picture(Path.Combine(folder, "c.png"), 300, 200, Color.Blue, ImageFormat.Png);
             Gui.Run(() =>
             {
                 var form = Gui.Open(Path.Combine(folder, "a.jpg"));
-                Gui.Select(form, "a.jpg", "b.png");
+                Gui.Select(form, "a.jpg", "b.png", "c.png");
                 Gui.Start(form);
                 using (var a = Gui.Load(Path.Combine(folder, "degisenler", "a.jpg")))
                     Assert.Equal(new Size(1066, 800), a.Size);
                 using (var b = Gui.Load(Path.Combine(folder, "degisenler", "b.png")))
                     Assert.Equal(new Size(1200, 400), b.Size);
+                // A smaller picture is not enlarged to the maximums.
+                using (var c = Gui.Load(Path.Combine(folder, "degisenler", "c.png")))
+                    Assert.Equal(new Size(300, 200), c.Size);
             });
         }
 

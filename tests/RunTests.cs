@@ -54,6 +54,56 @@ namespace SupeResizer.Tests
         }
 
         [Fact]
+        public void EditsDuringTheRunDoNotReachTheBatch()
+        {
+            string folder = Gui.Folder();
+            string[] names = { "a.png", "b.png", "c.png", "d.png" };
+            foreach (string name in names)
+                Gui.Picture(Path.Combine(folder, name), 2000, 1500, Color.Blue, ImageFormat.Png);
+            Gui.Run(() =>
+            {
+                var form = Gui.Open(Path.Combine(folder, "a.png"));
+                Gui.Find<RadioButton>(form, "rbAppend").Checked = true;
+                Gui.Select(form, names);
+                var current = Gui.Find<Label>(form, "lCurrentFile");
+                var start = Gui.Find<Button>(form, "buttonStart");
+                start.PerformClick();
+                Gui.Until(() => current.Text.StartsWith(folder));
+                Gui.Find<TextBox>(form, "tbAppend").Text = "x_";
+                Gui.Find<TextBox>(form, "tbWidth").Text = "100";
+                Gui.Until(() => start.Enabled);
+                foreach (string name in names)
+                    using (var img = Gui.Load(Path.Combine(folder, "yeni_" + name)))
+                        Assert.Equal(new Size(1066, 800), img.Size);
+            });
+        }
+
+        [Fact]
+        public void ErrorEndsTheRunWithItsMessageAndADeletedFileIsSkipped()
+        {
+            string folder = Gui.Folder();
+            Gui.Picture(Path.Combine(folder, "a.png"), 30, 20, Color.Blue, ImageFormat.Png);
+            Gui.Picture(Path.Combine(folder, "b.png"), 30, 20, Color.Blue, ImageFormat.Png);
+            Gui.Run(() =>
+            {
+                var form = Gui.Open(Path.Combine(folder, "a.png"));
+                var said = Gui.Answer(DialogResult.Yes);
+                Gui.Find<RadioButton>(form, "rbAppend").Checked = true;
+                var order = Gui.Find<ListBox>(form, "fileList").Items.Cast<FileInfo>().Select(f => f.Name).ToArray();
+                Gui.Select(form, order);
+                File.Delete(Path.Combine(folder, order[0]));
+                Gui.Start(form);
+                Assert.Empty(said);
+                Assert.True(File.Exists(Path.Combine(folder, "yeni_" + order[1])));
+
+                File.WriteAllText(Path.Combine(folder, order[0]), "no picture");
+                Gui.Start(form);
+                Assert.Single(said);
+                Assert.StartsWith("'" + Path.Combine(folder, order[0]) + "'", said[0]);
+            });
+        }
+
+        [Fact]
         public void FileThatCannotBeSavedAsksWhetherToGoOn()
         {
             string folder = Gui.Folder();

@@ -59,7 +59,7 @@ namespace SupeResizer.Tests
         public void SavesToSubfolderPrefixSuffixOrOverTheOriginal()
         {
             string folder = Gui.Folder();
-            Gui.Picture(Path.Combine(folder, "a.png"), 100, 50, Color.Blue, ImageFormat.Png);
+            Gui.Picture(Path.Combine(folder, "a.png"), 2400, 1200, Color.Blue, ImageFormat.Png);
             Gui.Picture(Path.Combine(folder, "b.png"), 100, 50, Color.Blue, ImageFormat.Png);
             Gui.Run(() =>
             {
