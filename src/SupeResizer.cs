@@ -454,7 +454,7 @@ namespace SupeResizer {
 			try
 			{
 				RegistryKey key = Registry.LocalMachine;
-                key = key.OpenSubKey("SOFTWARE\\SuperResizer", true);
+                key = key.OpenSubKey("SOFTWARE\\SuperResizer");
                 if (key == null)
                 {
                     key = Registry.LocalMachine;
@@ -666,10 +666,9 @@ namespace SupeResizer {
 				i=i+s.Length+2;
 				string s2 = save.Substring(i);
 				string s3 = s2.Substring(0, s2.IndexOf("'"));
-				// Values are lower-cased so that stored "True" compares equal to "true", but this
-				// also lower-cases restored text fields such as the subfolder, append text and
-				// colour.
-				return s3.ToLower();
+				// Stored "True" and "False" are lower-cased to compare with "true"; text fields
+				// such as the subfolder and the append text come back as they were saved.
+				return (s3.Equals("True") || s3.Equals("False")) ? s3.ToLower() : s3;
 			}
 		}
 
@@ -1050,11 +1049,13 @@ namespace SupeResizer {
 				// alive, which would block saving over the original.
 				Bitmap img = null;
 				FileInfo file = new FileInfo(f.FullName);
-				// The read-only flag is cleared first so that the ReadWrite open below, and any
-				// later overwrite, do not fail on protected files.
-				file.IsReadOnly = false;
+				// The read-only flag is cleared only when overwriting, so that saving over a
+				// protected original does not fail; the file itself is only opened for reading.
+				if (overwrite) {
+					file.IsReadOnly = false;
+				}
 				byte[] data = new byte[file.Length];
-				FileStream fs = new FileStream(f.FullName, FileMode.Open, FileAccess.ReadWrite);
+				FileStream fs = new FileStream(f.FullName, FileMode.Open, FileAccess.Read);
 				fs.Read(data, 0, data.Length);
 				fs.Close();
 				// ms is only closed after a successful save; if a file is skipped with continue,
@@ -1432,11 +1433,11 @@ namespace SupeResizer {
 
 		private bool saveImage(Bitmap newImg, string path, ImageCodecInfo codec) {
             // Doubled backslashes come from joining a folder that already ends in "\" (such as a
-            // drive root) with "\" + name. A UNC path starting with "\\" would also be collapsed
-            // here.
-            if (path.IndexOf("\\\\") > -1)
+            // drive root) with "\" + name. The first character is kept, so the leading "\\" of a
+            // UNC path stays.
+            if (path.IndexOf("\\\\", 1) > -1)
             {
-				path = path.Replace("\\\\", "\\");
+				path = path.Substring(0, 1) + path.Substring(1).Replace("\\\\", "\\");
             }
 
 			try {
@@ -1790,7 +1791,9 @@ namespace SupeResizer {
             }
 			// Runs after each control and re-applies the save-mode rules, so the append and
 			// subfolder inputs follow the selected radio button again after a blanket enable.
-			saveCheck(null, null);
+			if (able) {
+				saveCheck(null, null);
+			}
 		}
 
 		private void button1_Click(object sender, EventArgs e) {
