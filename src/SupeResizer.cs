@@ -454,7 +454,7 @@ namespace SupeResizer {
 			try
 			{
 				RegistryKey key = Registry.LocalMachine;
-                key = key.OpenSubKey("SOFTWARE\\SuperResizer");
+                key = key.OpenSubKey("SOFTWARE\\SuperResizer", true);
                 if (key == null)
                 {
                     key = Registry.LocalMachine;
