@@ -69,7 +69,7 @@ namespace SupeResizer
             this.buttonClose.TabIndex = 7;
             this.buttonClose.Text = "Kapat";
             this.buttonClose.UseVisualStyleBackColor = true;
-            this.buttonClose.Click += new System.EventHandler(this.button1_Click);
+            this.buttonClose.Click += new System.EventHandler(this.bClose_Click);
             // 
             // buttonDonate
             // 
@@ -80,7 +80,7 @@ namespace SupeResizer
             this.buttonDonate.Size = new System.Drawing.Size(113, 27);
             this.buttonDonate.TabIndex = 8;
             this.buttonDonate.UseVisualStyleBackColor = true;
-            this.buttonDonate.Click += new System.EventHandler(this.button1_Click_1);
+            this.buttonDonate.Click += new System.EventHandler(this.bDonate_Click);
             // 
             // lWeb
             // 

@@ -39,18 +39,12 @@ namespace SupeResizer
                 lContact.Text = "Contact: " + MAIL;
             }
         }
-        /// <summary>
-        /// The designer wires this handler to buttonClose.
-        /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void bClose_Click(object sender, EventArgs e)
         {
             Close();
         }
 
-        /// <summary>
-        /// The designer wires this handler to buttonDonate.
-        /// </summary>
-        private void button1_Click_1(object sender, EventArgs e)
+        private void bDonate_Click(object sender, EventArgs e)
         {
             // The button id is appended to the payment URL, and the shell opens the result in the
             // default browser.

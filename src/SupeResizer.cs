@@ -170,7 +170,7 @@ namespace SupeResizer {
 			
 			// Runs before the language is loaded, so the label starts in Turkish because language
 			// defaults to "tr".
-			trackBar1_Scroll(null, null);
+			trackBarQuality_Scroll(null, null);
 
 			if (args!=null && args.Length>0)
 			{
@@ -398,7 +398,7 @@ namespace SupeResizer {
 			cbExtensions.SelectedIndex = (k == -1) ? 0 : (reset) ? 0 : k;
 
 			createTooltips(language);
-			trackBar1_Scroll(null, null);
+			trackBarQuality_Scroll(null, null);
 		}
 
 		private void saveSettings(bool showError)
@@ -1549,7 +1549,7 @@ namespace SupeResizer {
 			a.ShowDialog(this);
 		}
 		
-		private void trackBar1_Scroll(object sender, EventArgs e)
+		private void trackBarQuality_Scroll(object sender, EventArgs e)
 		{
 			int sc = trackBarQuality.SmallChange;
 			// Any language other than "tr" gets the English labels. 16 and 20 are fixed labels
@@ -1796,7 +1796,7 @@ namespace SupeResizer {
 			}
 		}
 
-		private void button1_Click(object sender, EventArgs e) {
+		private void bOpenFolder_Click(object sender, EventArgs e) {
 			try {
 				System.Diagnostics.Process.Start(tbFolder.Text);
 			} catch (Exception ex) {
@@ -2469,8 +2469,8 @@ namespace SupeResizer {
             this.trackBarQuality.SmallChange = 5;
             this.trackBarQuality.TabIndex = 14;
             this.trackBarQuality.Value = 16;
-            this.trackBarQuality.Scroll += new System.EventHandler(this.trackBar1_Scroll);
-            this.trackBarQuality.ValueChanged += new System.EventHandler(this.trackBar1_Scroll);
+            this.trackBarQuality.Scroll += new System.EventHandler(this.trackBarQuality_Scroll);
+            this.trackBarQuality.ValueChanged += new System.EventHandler(this.trackBarQuality_Scroll);
             // 
             // lQualityP
             // 
@@ -2635,7 +2635,7 @@ namespace SupeResizer {
             this.buttonOpenFolder.TabIndex = 74;
             this.buttonOpenFolder.Text = "<-- Open Folder";
             this.buttonOpenFolder.UseVisualStyleBackColor = true;
-            this.buttonOpenFolder.Click += new System.EventHandler(this.button1_Click);
+            this.buttonOpenFolder.Click += new System.EventHandler(this.bOpenFolder_Click);
             // 
             // SupeResizer
             // 
