@@ -973,11 +973,11 @@ namespace SupeResizer {
 			bool isModified = false;
 			// The worker runs off the UI thread, so control state is read through Invoke, once before
 			// the first file, and edits made during the run do not reach the batch.
-			bool b = (bool)cbRotation.Invoke(new GetRotate(getRotate));
-			bool b2 = (bool)cbResize.Invoke(new GetResize(getResize));
+			bool rotate = (bool)cbRotation.Invoke(new GetRotate(getRotate));
+			bool resize = (bool)cbResize.Invoke(new GetResize(getResize));
             int extensionIndex = (int)cbExtensions.Invoke(new GetExtension(getExtension));
 			int rotationValue = -1;
-			if (b) {
+			if (rotate) {
 				rotationValue = (int)cbRotation.Invoke(new GetRotateIndex(getRotateIndex));
 			}
             int appendIndex = (int)cbAppend.Invoke(new GetAppendIndex(getAppendIndex));
@@ -1011,9 +1011,9 @@ namespace SupeResizer {
 
 			// The quality encoder parameter is passed to every codec. Non-JPEG encoders are
 			// expected to ignore it.
-			EncoderParameter qualityQarameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+			EncoderParameter qualityParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
 			encoderParams = new EncoderParameters(1);
-			encoderParams.Param[0] = qualityQarameter;
+			encoderParams.Param[0] = qualityParameter;
 
 			string newExtension = null;
 			if (extensionIndex == EXTTYPEBMP) { newExtension = ".bmp"; }
@@ -1065,23 +1065,23 @@ namespace SupeResizer {
 				Bitmap newImg = null;
 
 				// ***************************************** ROTATION JOB ***********************************************
-				if (b) {	// rotation.checked
-					bool hrf = false, vrf = false, urf = false;
-					bool rrr = false;
+				if (rotate) {
+					bool rotateRight = false, rotateLeft = false, rotateUpsideDown = false;
+					bool rotateByEXIF = false;
 					if (rotationValue == ROTATEEXIF) {
-						rrr = true;
+						rotateByEXIF = true;
 					}
 					else if (rotationValue == ROTATETORIGHT) {
-						hrf = true;
+						rotateRight = true;
 					}
 					else if (rotationValue == ROTATETOLEFT) {
-						vrf = true;
+						rotateLeft = true;
 					}
 					else if (rotationValue == ROTATEUPSIDEDOWN) {
-						urf = true;
+						rotateUpsideDown = true;
 					}
 					try {
-						if (rrr) {
+						if (rotateByEXIF) {
 							exifRotation = getRotationEXIF(img);
 							// Orientation 1 means the picture is already upright, and -1 means
 							// there is no tag. With nothing to resize or convert and originals
@@ -1090,7 +1090,7 @@ namespace SupeResizer {
 							if (exifRotation == 1 || exifRotation == -1) {
 								// When this check is false, the file continues to resize and save
 								// even though no rotation was applied.
-								if (!b2 && overwrite && extensionIndex == 0) {
+								if (!resize && overwrite && extensionIndex == 0) {
 									img.Dispose();
 									worker.ReportProgress(0);
 									continue;
@@ -1100,7 +1100,7 @@ namespace SupeResizer {
 								img.RotateFlip(RotateFlipType.RotateNoneFlipX);
 							}
 							else if (exifRotation == 3) {
-								urf = true;
+								rotateUpsideDown = true;
 							}
 							else if (exifRotation == 4) {
 								img.RotateFlip(RotateFlipType.Rotate180FlipX);
@@ -1110,30 +1110,30 @@ namespace SupeResizer {
 								// plus the later 90-degree turn together amount to a transpose or
 								// a transverse flip.
 								img.RotateFlip(RotateFlipType.RotateNoneFlipX);
-								vrf = true;
+								rotateLeft = true;
 							}
 							else if (exifRotation == 6) {
-								hrf = true;
+								rotateRight = true;
 							}
 							else if (exifRotation == 7) {
 								img.RotateFlip(RotateFlipType.RotateNoneFlipX);
-								hrf = true;
+								rotateRight = true;
 							}
 							else if (exifRotation == 8) {
-								vrf = true;
+								rotateLeft = true;
 							}
 						}
 						// Only one of the three flags is applied, in the order right, left,
 						// upside-down, so an EXIF value and a manual choice never add up.
-						if (hrf) {
+						if (rotateRight) {
 							isModified = true;
 							img.RotateFlip(RotateFlipType.Rotate90FlipNone);
 						}
-						else if (vrf) {
+						else if (rotateLeft) {
 							isModified = true;
 							img.RotateFlip(RotateFlipType.Rotate270FlipNone);
 						}
-						else if (urf) {
+						else if (rotateUpsideDown) {
 							isModified = true;
 							img.RotateFlip(RotateFlipType.Rotate180FlipNone);
 						}
@@ -1144,7 +1144,7 @@ namespace SupeResizer {
 				}
 
 				// ***************************************** RESIZE JOB ***********************************************
-				if (b2) {	// resize.Checked
+				if (resize) {
 					
 					isModified = true;
 					int intTargetWidth = 0, intTargetHeight = 0;
@@ -1328,7 +1328,7 @@ namespace SupeResizer {
 				// After a real EXIF rotation the tag is reset to 1, so viewers do not rotate the
 				// saved picture a second time. exifRotation carries over from earlier files and
 				// stays at -1 unless EXIF mode ran.
-				if (b && (exifRotation != 1) && exifRotation != -1) { // Rotation
+				if (rotate && (exifRotation != 1) && exifRotation != -1) { // Rotation
 					// The tag is written on newImg, which after resizing is a fresh Bitmap with no
 					// property items, so in that case setRotationEXIF returns it unchanged.
 					newImg = setRotationEXIF(newImg, 1);
