@@ -1410,9 +1410,7 @@ namespace SupeResizer {
 				worker.ReportProgress(0);		// ***************************************** PROGRESS ***********************************************
 			}			//foreach (FileInfo f in fi) {
 
-			DateTime now = DateTime.Now;
-
-            TimeSpan diff = now - start;
+            TimeSpan diff = DateTime.Now - start;
             // Only minutes and seconds are shown, zero-padded; whole hours are dropped from the
             // display.
             lCurrentFile.Invoke(new SetCurrentFile(setCurrentFile), new object[] { msgElapsedTime + ": " + (diff.Minutes < 10 ? "0" + diff.Minutes : "" + diff.Minutes) + ":" + (diff.Seconds < 10 ? "0" + diff.Seconds : "" + diff.Seconds) });
@@ -1813,8 +1811,7 @@ namespace SupeResizer {
 				if (item.Id == PropertyTagEXIFOrientation) {
 					// Only the first byte is read. For the usual little-endian SHORT this is the
 					// orientation value, 1 to 8.
-					int value = item.Value[0];
-					EXIFRotationIndex = value;
+					EXIFRotationIndex = item.Value[0];
 					break;
 				}
 			}
